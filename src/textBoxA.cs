@@ -54,6 +54,12 @@ namespace elraDor
             }
         }
 
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            setNoWordWrap();
+        }
+
         public textBoxA()
         {
             this.Multiline = true;

@@ -33,10 +33,9 @@ namespace elraDor
         public void boxBreaksAnyCharacterAndKeepsItOnANewWindow()
         {
             var box = new remadeBox();
-            Assert.True(((TextBox)box).Multiline);
+            Assert.True(box.Multiline);
             assertBreaksAnywhere(box);
             box.remake();
-            box.Multiline = true;
             assertBreaksAnywhere(box);
         }
     }
